@@ -1,0 +1,83 @@
+using System;
+
+/// <summary>
+/// Main menu presenter. Each event ends with the click sound.
+/// </summary>
+public class MenuViewPresenter : ViewPresenterMono<MenuViewPresenter, MenuView>
+{
+    public MenuViewPresenter()
+    {
+    }
+
+    /// <summary>
+    /// Sets the HOME state and shows the panel as soon as initialisation finishes.
+    /// </summary>
+    protected override void InitPanel()
+    {
+        base.InitPanel();
+        GameMgr.Instance.GameState = GameState.HOME;
+        ShowPanel();
+    }
+
+    /// <summary>
+    /// The menu itself appears only when menuBack is set; otherwise this goes straight to the car
+    /// screen. GameStart runs on both paths.
+    /// </summary>
+    public override void ShowPanel()
+    {
+        if (GameMgr.Instance.menuBack)
+        {
+            base.ShowPanel();
+        }
+        else
+        {
+            ViewPresenterMono<CarsViewPresenter, CarsView>.Instance.ShowPanel();
+        }
+
+        GameManager.GameStart();
+    }
+
+    protected override void Execute(ViewEvent ve, object o)
+    {
+        switch (ve)
+        {
+            case ViewEvent.Exit:
+                // ExitGame is given the share panel's ShowPanel as its callback.
+                GameManager.ExitGame(new Action(ViewPresenterMono<ShareViewPresenter, ShareView>.Instance.ShowPanel));
+                break;
+            case ViewEvent.MoreGame:
+                ViewPresenterMono<ShareViewPresenter, ShareView>.Instance.ShowPanelAndMore();
+                break;
+            case ViewEvent.Next:
+                ViewPresenterMono<CarsViewPresenter, CarsView>.Instance.ShowPanel();
+                break;
+            case ViewEvent.Rate:
+                GameManager.RateGame();
+                break;
+            case ViewEvent.Share:
+                GameManager.ShareOther();
+                break;
+            case ViewEvent.Rank:
+                GameManager.ShowLeaderboardsRequested(PlayerManager.Instance.MapLevel, 1);
+                break;
+            case ViewEvent.Level:
+                GameManager.ShowAchievementsRequested(PlayerManager.Instance.MapLevel);
+                break;
+            case ViewEvent.Set:
+                ViewPresenterMono<SetViewPresenter, SetView>.Instance.ShowSeting();
+                break;
+            case ViewEvent.FreeCoins:
+                GameMgr.Instance.isGetCoins = true;
+                GameManager.GetFreeCoint();
+                break;
+            case ViewEvent.Game1:
+                // Opens another game's store page by its package id.
+                GameManager.OpenDownload("com.drift.racing.car.drift.vas");
+                break;
+            case ViewEvent.Game2:
+                GameManager.OpenDownload("com.high.speed.endless.racing.vas");
+                break;
+        }
+        SoundManager.Instance.PlayAudio(MusicName.click);
+    }
+}
