@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class CarManager
+{
+    public static CarManager Instance;
+    public GameObject currentCar = new GameObject("Car 1");
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class LineCarAudio : MonoBehaviour
+{
+    public AudioSource source;
+}

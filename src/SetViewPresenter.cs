@@ -1,0 +1,7 @@
+public class SetViewPresenter : ViewPresenterMono<SetViewPresenter, SetView>
+{
+    public void ShowSeting()
+    {
+        ShowPanel();
+    }
+}

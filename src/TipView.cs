@@ -1,0 +1,6 @@
+using UnityEngine.UI;
+
+public class TipView : ViewMono
+{
+    public Text txtMessage;
+}

@@ -1,0 +1,38 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Each test starts the example's scene afresh and clicks as a player types them; Click answers what was
+/// printed since the last Click or the start.
+/// </summary>
+public abstract class SceneTest
+{
+    readonly StringWriter output = new StringWriter();
+    protected readonly GameScene scene;
+
+    protected SceneTest()
+    {
+        Console.SetOut(output);
+        scene = new GameScene();
+    }
+
+    protected string Click(params string[] lines)
+    {
+        foreach (var line in lines)
+        {
+            scene.Click(line);
+        }
+        var printed = output.ToString();
+        output.GetStringBuilder().Clear();
+        return printed;
+    }
+
+    protected T Get<T>(string name)
+    {
+        return scene.objects[name].GetComponent<T>();
+    }
+}
