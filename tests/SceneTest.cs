@@ -1,23 +1,24 @@
 using System;
 using System.IO;
-using UnityEngine;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// Each test starts the example's scene afresh and clicks as a player types them; Click answers what was
-/// printed since the last Click or the start.
+/// Each test starts the example's scene afresh and clicks as a player types them; started holds what
+/// the start printed, and Click what was printed since the last Click.
 /// </summary>
 public abstract class SceneTest
 {
     readonly StringWriter output = new StringWriter();
     protected readonly GameScene scene;
+    protected readonly string started;
 
     protected SceneTest()
     {
         Console.SetOut(output);
         scene = new GameScene();
+        started = Click();
     }
 
     protected string Click(params string[] lines)
