@@ -6,10 +6,6 @@ using UnityEngine;
 /// </summary>
 public class MapViewPresenter : ViewPresenterMono<MapViewPresenter, MapView>
 {
-    public MapViewPresenter()
-    {
-    }
-
     /// <summary>
     /// Coins, tickets and level are re-read from the player every time the panel opens, because
     /// other screens can change them.

@@ -5,10 +5,6 @@ using System;
 /// </summary>
 public class MenuViewPresenter : ViewPresenterMono<MenuViewPresenter, MenuView>
 {
-    public MenuViewPresenter()
-    {
-    }
-
     /// <summary>
     /// Sets the HOME state and shows the panel as soon as initialisation finishes.
     /// </summary>

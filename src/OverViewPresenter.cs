@@ -6,10 +6,6 @@ using UnityEngine.SceneManagement;
 /// </summary>
 public class OverViewPresenter : ViewPresenterMono<OverViewPresenter, OverView>
 {
-    public OverViewPresenter()
-    {
-    }
-
     protected override void Execute(ViewEvent ve, object o)
     {
         switch (ve)

@@ -6,10 +6,6 @@ using UnityEngine.SceneManagement;
 /// </summary>
 public class PauseViewPresenter : ViewPresenterMono<PauseViewPresenter, PauseView>
 {
-    public PauseViewPresenter()
-    {
-    }
-
     protected override void Execute(ViewEvent ve, object o)
     {
         switch (ve)

@@ -1,9 +1,5 @@
 public class PopularizeViewPresenter : ViewPresenterMono<PopularizeViewPresenter, PopularizeView>
 {
-    public PopularizeViewPresenter()
-    {
-    }
-
     protected override void Execute(ViewEvent ve, object o)
     {
         switch (ve)

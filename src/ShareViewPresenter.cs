@@ -3,10 +3,6 @@ using System;
 public class ShareViewPresenter : ViewPresenterMono<ShareViewPresenter, ShareView>
 {
     ShareView shareView;
-    public ShareViewPresenter()
-    {
-    }
-
     protected override void InitPanel()
     {
         base.InitPanel();
