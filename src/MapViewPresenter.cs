@@ -45,7 +45,7 @@ public class MapViewPresenter : ViewPresenterMono<MapViewPresenter, MapView>
                 if (b == 0)
                 {
                     HidePanel();
-                    ViewPresenterMono<CarsViewPresenter, CarsView>.Instance.ShowPanel();
+                    CarsViewPresenter.Instance.ShowPanel();
                 }
                 else
                 {
@@ -308,7 +308,7 @@ public class MapViewPresenter : ViewPresenterMono<MapViewPresenter, MapView>
         // If GetCoins returns false, nothing is unlocked and only the tip message is shown.
         if (!PlayerManager.Instance.GetCoins(5000))
         {
-            ViewPresenterMono<TipViewPresenter, TipView>.Instance.UpdateTipMessage("NOT Enough Coins");
+            TipViewPresenter.Instance.UpdateTipMessage("NOT Enough Coins");
             return;
         }
         UpdateCoins();
@@ -410,6 +410,6 @@ public class MapViewPresenter : ViewPresenterMono<MapViewPresenter, MapView>
                 ShowSelectByScene();
                 break;
         }
-        ViewPresenterMono<TipViewPresenter, TipView>.Instance.UpdateTipMessage("Unlocked Succeed");
+        TipViewPresenter.Instance.UpdateTipMessage("Unlocked Succeed");
     }
 }

@@ -1,5 +1,3 @@
-using System;
-
 /// <summary>
 /// Main menu presenter. Each event ends with the click sound.
 /// </summary>
@@ -27,7 +25,7 @@ public class MenuViewPresenter : ViewPresenterMono<MenuViewPresenter, MenuView>
         }
         else
         {
-            ViewPresenterMono<CarsViewPresenter, CarsView>.Instance.ShowPanel();
+            CarsViewPresenter.Instance.ShowPanel();
         }
 
         GameManager.GameStart();
@@ -39,13 +37,13 @@ public class MenuViewPresenter : ViewPresenterMono<MenuViewPresenter, MenuView>
         {
             case ViewEvent.Exit:
                 // ExitGame is given the share panel's ShowPanel as its callback.
-                GameManager.ExitGame(new Action(ViewPresenterMono<ShareViewPresenter, ShareView>.Instance.ShowPanel));
+                GameManager.ExitGame(ShareViewPresenter.Instance.ShowPanel);
                 break;
             case ViewEvent.MoreGame:
-                ViewPresenterMono<ShareViewPresenter, ShareView>.Instance.ShowPanelAndMore();
+                ShareViewPresenter.Instance.ShowPanelAndMore();
                 break;
             case ViewEvent.Next:
-                ViewPresenterMono<CarsViewPresenter, CarsView>.Instance.ShowPanel();
+                CarsViewPresenter.Instance.ShowPanel();
                 break;
             case ViewEvent.Rate:
                 GameManager.RateGame();
@@ -60,7 +58,7 @@ public class MenuViewPresenter : ViewPresenterMono<MenuViewPresenter, MenuView>
                 GameManager.ShowAchievementsRequested(PlayerManager.Instance.MapLevel);
                 break;
             case ViewEvent.Set:
-                ViewPresenterMono<SetViewPresenter, SetView>.Instance.ShowSeting();
+                SetViewPresenter.Instance.ShowSeting();
                 break;
             case ViewEvent.FreeCoins:
                 GameMgr.Instance.isGetCoins = true;

@@ -1,4 +1,3 @@
-using System;
 using UnityEngine.SceneManagement;
 
 /// <summary>
@@ -12,19 +11,19 @@ public class OverViewPresenter : ViewPresenterMono<OverViewPresenter, OverView>
         {
             case ViewEvent.Next:
                 // The next track is loaded only from the ad call's callback, through Load1.
-                Ads.ads.showAdMobInterstitialOnly(new Action(Load1));
+                Ads.ads.showAdMobInterstitialOnly(Load1);
                 break;
             case ViewEvent.Restart:
                 // Car audio and the countdown that Show switched off are turned back on before the
                 // restart.
                 GameMgr.Instance.lineCarControl.lineCarAudio.source.enabled = true;
                 GamePlay.Instance.countDown.enabled = true;
-                Ads.ads.showAdMobInterstitialOnly(new Action(() =>
+                Ads.ads.showAdMobInterstitialOnly(() =>
                 {
                     GameMgr.Instance.ReStartGame();
-                    ViewComponent.load.gameObject.SetActive(true);
-                    ViewComponent.load.GetComponent<LoadIng>().SetLoadName(UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
-                }));
+                    ViewComponent.load.SetActive(true);
+                    ViewComponent.load.GetComponent<LoadIng>().SetLoadName(SceneManager.GetActiveScene().name);
+                });
                 break;
             case ViewEvent.FreeCoins:
                 GameMgr.Instance.isGetCoins = true;
@@ -89,13 +88,13 @@ public class OverViewPresenter : ViewPresenterMono<OverViewPresenter, OverView>
         if (MapManager.Instance.currentMap.Id < MapManager.Instance.mapList.Count - 1)
         {
             MapManager.Instance.currentMap = MapManager.Instance.mapList[MapManager.Instance.currentMap.Id + 1];
-            ViewComponent.load.gameObject.SetActive(true);
+            ViewComponent.load.SetActive(true);
             ViewComponent.load.GetComponent<LoadIng>()
                 .SetLoadName("Play" + MapManager.Instance.currentMap.sceneId);
         }
         else
         {
-            ViewComponent.load.gameObject.SetActive(true);
+            ViewComponent.load.SetActive(true);
             ViewComponent.load.GetComponent<LoadIng>()
                 .SetLoadName("0");
         }

@@ -16,11 +16,11 @@ public class PauseViewPresenter : ViewPresenterMono<PauseViewPresenter, PauseVie
                 int b = (int) o;
                 if (b == 0)
                 {
-                    GameManager.ExitMenu(new System.Action(Load0));
+                    GameManager.ExitMenu(Load0);
                 }
                 else
                 {
-                    Ads.ads.showAdMobInterstitialOnly(new System.Action(Load1));
+                    Ads.ads.showAdMobInterstitialOnly(Load1);
                 }
                 break;
             case ViewEvent.Resume:
@@ -63,11 +63,11 @@ public class PauseViewPresenter : ViewPresenterMono<PauseViewPresenter, PauseVie
     {
         if (b)
         {
-            UnityEngine.SceneManagement.SceneManager.LoadScene(GameMgr.Instance.garageName);
+            SceneManager.LoadScene(GameMgr.Instance.garageName);
         }
         else
         {
-            UnityEngine.SceneManagement.SceneManager.LoadScene(SceneManager.GetActiveScene().name);
+            SceneManager.LoadScene(SceneManager.GetActiveScene().name);
         }
     }
 
@@ -79,7 +79,7 @@ public class PauseViewPresenter : ViewPresenterMono<PauseViewPresenter, PauseVie
 
     void Load1()
     {
-        ViewComponent.load.gameObject.SetActive(true);
+        ViewComponent.load.SetActive(true);
         ViewComponent.load.GetComponent<LoadIng>().SetLoadName(SceneManager.GetActiveScene().name);
     }
 
@@ -90,7 +90,7 @@ public class PauseViewPresenter : ViewPresenterMono<PauseViewPresenter, PauseVie
     void ResumeGame()
     {
         HidePanel();
-        ViewPresenterMono<GameViewPresenter, GameView>.Instance.ShowPanel();
+        GameViewPresenter.Instance.ShowPanel();
         GameMgr.Instance.lineCarControl.lineCarAudio.source.enabled = true;
         GamePlay.Instance.countDown.enabled = true;
         GameMgr.Instance.GamePause(true);
@@ -155,19 +155,19 @@ public class PauseViewPresenter : ViewPresenterMono<PauseViewPresenter, PauseVie
     void SetTiltController()
     {
         GameMgr.Instance.lineCarControl.wheelControl = false;
-        this.SetController(0);
+        SetController(0);
     }
 
     void SetWheelController()
     {
         GameMgr.Instance.lineCarControl.wheelControl = true;
-        this.SetController(2);
+        SetController(2);
     }
 
     void SetButtonController()
     {
         GameMgr.Instance.lineCarControl.wheelControl = false;
-        this.SetController(1);
+        SetController(1);
     }
 
     /// <summary>

@@ -32,7 +32,7 @@ public class ShareViewPresenter : ViewPresenterMono<ShareViewPresenter, ShareVie
             default:
                 // Any event other than the two game links throws here, so it never reaches the
                 // click sound.
-                throw new System.ArgumentOutOfRangeException();
+                throw new ArgumentOutOfRangeException();
         }
         SoundManager.Instance.PlayAudio(MusicName.click);
     }
