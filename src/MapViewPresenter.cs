@@ -41,8 +41,7 @@ public class MapViewPresenter : ViewPresenterMono<MapViewPresenter, MapView>
             case ViewEvent.Back:
                 // 0 leaves for the car screen. Any other value stays here and redraws the car and
                 // mode selection.
-                int b = (int) o;
-                if (b == 0)
+                if ((int) o == 0)
                 {
                     HidePanel();
                     CarsViewPresenter.Instance.ShowPanel();
@@ -54,38 +53,32 @@ public class MapViewPresenter : ViewPresenterMono<MapViewPresenter, MapView>
                 }
                 break;
             case ViewEvent.SelectedMap:
-                int mapId = (int) o;
-                SelectedMap(mapId);
+                SelectedMap((int) o);
                 break;
             case ViewEvent.SelectedMode:
-                int m = (int) o;
                 // Cast without a range check, so the int must be one of Map.GameMode's values.
-                MapManager.Instance.currentMap.gameMode = (Map.GameMode) m;
+                MapManager.Instance.currentMap.gameMode = (Map.GameMode) (int) o;
                 ShowSelectByMode();
                 break;
             case ViewEvent.SelectedWay:
-                int w = (int) o;
-                MapManager.Instance.currentMap.gameWay = (Map.GameWay) w;
+                MapManager.Instance.currentMap.gameWay = (Map.GameWay) (int) o;
                 ShowSelectByMode();
                 break;
             case ViewEvent.SelectedScene:
-                int s = (int) o;
-                MapManager.Instance.currentMap.sceneId = s;
+                MapManager.Instance.currentMap.sceneId = (int) o;
                 ShowSelectByScene();
                 break;
             case ViewEvent.SelectedWeather:
-                int ww = (int) o;
-                MapManager.Instance.currentMap.weather = ww;
+                MapManager.Instance.currentMap.weather = (int) o;
                 ShowSelectByScene();
                 break;
             case ViewEvent.UnLocked:
-                int lockedid = (int) o;
-                UnLockedMap(lockedid);
+                UnLockedMap((int) o);
                 break;
             case ViewEvent.Next:
-                // Mode value 0 shows the map list. Every other mode shows the scene and
+                // Career mode shows the map list. Every other mode shows the scene and
                 // time-of-day panel instead.
-                if ((int) MapManager.Instance.currentMap.gameMode == 0)
+                if (MapManager.Instance.currentMap.gameMode == Map.GameMode.CAREER)
                 {
                     ViewComponent.imgMaps.gameObject.SetActive(true);
                     ViewComponent.imgMapInfo.gameObject.SetActive(true);

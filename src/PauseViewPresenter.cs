@@ -13,8 +13,7 @@ public class PauseViewPresenter : ViewPresenterMono<PauseViewPresenter, PauseVie
             case ViewEvent.LoadScene:
                 // 0 exits to scene index 0. Any other value shows an interstitial, then reloads
                 // the active scene.
-                int b = (int) o;
-                if (b == 0)
+                if ((int) o == 0)
                 {
                     GameManager.ExitMenu(Load0);
                 }
@@ -42,8 +41,7 @@ public class PauseViewPresenter : ViewPresenterMono<PauseViewPresenter, PauseVie
                 SetDefCamera(cameraid);
                 break;
             case ViewEvent.ControlChange:
-                int controlid = (int) o;
-                SetManager.Instance.ControlType = controlid;
+                SetManager.Instance.ControlType = (int) o;
                 SetDefController();
                 break;
             case ViewEvent.Game1:
@@ -126,8 +124,7 @@ public class PauseViewPresenter : ViewPresenterMono<PauseViewPresenter, PauseVie
     /// </summary>
     public void SetDefController()
     {
-        int ty = SetManager.Instance.ControlType;
-        switch (ty)
+        switch (SetManager.Instance.ControlType)
         {
             case 0:
                 SetTiltController();
