@@ -10,8 +10,8 @@ public class OverViewPresenter : ViewPresenterMono<OverViewPresenter, OverView>
         switch (ve)
         {
             case ViewEvent.Next:
-                // The next track is loaded only from the ad call's callback, through Load1.
-                Ads.ads.showAdMobInterstitialOnly(Load1);
+                // The next track is loaded only from the ad call's callback, through LoadNextMap.
+                Ads.ads.showAdMobInterstitialOnly(LoadNextMap);
                 break;
             case ViewEvent.Restart:
                 // Car audio and the countdown that Show switched off are turned back on before the
@@ -81,7 +81,7 @@ public class OverViewPresenter : ViewPresenterMono<OverViewPresenter, OverView>
         }
     }
 
-    private void Load1()
+    private void LoadNextMap()
     {
         // Assumes each map's Id equals its index in mapList. With 5 maps, Id 3 loads map 4, and Id
         // 4 loads the scene named "0".

@@ -15,11 +15,11 @@ public class PauseViewPresenter : ViewPresenterMono<PauseViewPresenter, PauseVie
                 // the active scene.
                 if ((int) o == 0)
                 {
-                    GameManager.ExitMenu(Load0);
+                    GameManager.ExitMenu(LoadMenu);
                 }
                 else
                 {
-                    Ads.ads.showAdMobInterstitialOnly(Load1);
+                    Ads.ads.showAdMobInterstitialOnly(ReloadScene);
                 }
                 break;
             case ViewEvent.Resume:
@@ -70,12 +70,12 @@ public class PauseViewPresenter : ViewPresenterMono<PauseViewPresenter, PauseVie
     }
 
 
-    void Load0()
+    void LoadMenu()
     {
         SceneManager.LoadScene(0);
     }
 
-    void Load1()
+    void ReloadScene()
     {
         ViewComponent.load.SetActive(true);
         ViewComponent.load.GetComponent<LoadIng>().SetLoadName(SceneManager.GetActiveScene().name);
