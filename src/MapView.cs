@@ -10,7 +10,7 @@ public class MapView : ViewMono
     public Text[] txtWays = new Text[2], txtWeathers = new Text[3];
     public Image imgMaps, imgMapInfo, imgSelectModePanel, imgSelectScenePanel, imgcar;
     public Image[] selectMapImgs = new Image[6], imgLockeds = new Image[6];
-    public Button btnNextt, btnPlayy;
+    public Button btnNext, btnPlay;
     public Sprite currentMap;
     public GameObject load;
 

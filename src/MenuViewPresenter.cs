@@ -58,7 +58,7 @@ public class MenuViewPresenter : ViewPresenterMono<MenuViewPresenter, MenuView>
                 GameManager.ShowAchievementsRequested(PlayerManager.Instance.MapLevel);
                 break;
             case ViewEvent.Set:
-                SetViewPresenter.Instance.ShowSeting();
+                SetViewPresenter.Instance.ShowSetting();
                 break;
             case ViewEvent.FreeCoins:
                 GameMgr.Instance.isGetCoins = true;

@@ -56,8 +56,8 @@ public class MapTests : SceneTest
         Assert.Contains("Map.imgLockeds[2]: shown\nMap.imgLockeds[3]: hidden\n", printed);
         Assert.Contains("Map.txtMap: Map 3\nMap.selectMapImgs[3]: sprite Map.currentMap\n", printed);
         Assert.True(View.imgMaps.gameObject.activeSelf);
-        Assert.True(View.btnPlayy.gameObject.activeSelf);
-        Assert.False(View.btnNextt.gameObject.activeSelf);
+        Assert.True(View.btnPlay.gameObject.activeSelf);
+        Assert.False(View.btnNext.gameObject.activeSelf);
     }
 
     [Fact]
@@ -67,15 +67,15 @@ public class MapTests : SceneTest
         Assert.Contains("Map.txtScene: Scene 0 weather 0\n", printed);
         Assert.True(View.imgSelectScenePanel.gameObject.activeSelf);
         Assert.False(View.imgMaps.gameObject.activeSelf);
-        Assert.True(View.btnPlayy.gameObject.activeSelf);
+        Assert.True(View.btnPlay.gameObject.activeSelf);
     }
 
     [Fact]
     public void ChosenCareerMapBecomesCurrentAndALockedOneDisablesPlay()
     {
-        Assert.Contains("Map.btnPlayy: enabled\nMap.txtMap: Map 1\n", Click("Map SelectedMap 1"));
+        Assert.Contains("Map.btnPlay: enabled\nMap.txtMap: Map 1\n", Click("Map SelectedMap 1"));
         Assert.Same(Maps.mapList[1], Maps.currentMap);
-        Assert.Contains("Map.btnPlayy: disabled\nMap.txtMap: Map 4 locked\n", Click("Map SelectedMap 4"));
+        Assert.Contains("Map.btnPlay: disabled\nMap.txtMap: Map 4 locked\n", Click("Map SelectedMap 4"));
         Assert.Same(Maps.mapList[4], Maps.currentMap);
     }
 
